@@ -1,0 +1,43 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class DeathOnCollision : MonoBehaviour
+{
+	public GUIText textex;
+
+	public GameObject bob;
+
+	public Transform collisionWith;
+
+	public void OnCollisionEnter(Collision other)
+	{
+		DeathOnCollision self = this;
+		// A collision is reduced to its collider so solid and trigger contacts act the same.
+		Collider other2 = (Collider)RuntimeServices.Coerce(other.collider, typeof(Collider));
+		self.OnCollisionOrTriggerEnter(other2);
+	}
+
+	public void OnTriggerEnter(Collider other)
+	{
+		DeathOnCollision self = this;
+		Collider other2 = other;
+		self.OnCollisionOrTriggerEnter(other2);
+	}
+
+	public void OnCollisionOrTriggerEnter(Collider other)
+	{
+		// The message is set before the object is removed; the removal is deferred to the end of
+		// the frame.
+		if (other.gameObject.transform == collisionWith)
+		{
+			textex.text = "THERE IS NO WIN CONDITION\nYOU DIED THOUGH";
+			UnityEngine.Object.Destroy((UnityEngine.Object)bob);
+		}
+	}
+
+	public void Main()
+	{
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class EmptyBehaviour : MonoBehaviour
+{
+	public void Main()
+	{
+	}
+}

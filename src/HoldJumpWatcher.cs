@@ -1,0 +1,17 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class HoldJumpWatcher : MonoBehaviour
+{
+	public void Update()
+	{
+		if (Input.GetButton("Jump"))
+		{
+		}
+	}
+
+	public void Main()
+	{
+	}
+}

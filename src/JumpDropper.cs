@@ -1,0 +1,20 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class JumpDropper : MonoBehaviour
+{
+	public void Update()
+	{
+		if (Input.GetButtonDown("Jump"))
+		{
+			// An instant drop of 10 units, once per press.
+			base.transform.position = base.transform.position + new Vector3(0f, -10f, 0f);
+		}
+	}
+
+	public void Main()
+	{
+	}
+}

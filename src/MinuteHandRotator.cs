@@ -1,0 +1,40 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class MinuteHandRotator : MonoBehaviour
+{
+	public float xAxis;
+
+	public float yAxis;
+
+	public bool relativeToWorld;
+
+	public MinuteHandRotator()
+	{
+		xAxis = 0f;
+		yAxis = 0f;
+		relativeToWorld = false;
+	}
+
+	public void Update()
+	{
+		// Negated so the hand turns clockwise; Minute runs 0 to 59.
+		int minutes = checked(RuntimeServices.UnboxInt32(DateTime.Now.Minute) * -1);
+		int degreesPerMinute = 6;
+		if (relativeToWorld)
+		{
+			base.transform.Rotate(new Vector3(xAxis, yAxis, (float)minutes), Space.World);
+		}
+		else
+		{
+			// 20 minutes gives -120 degrees, six degrees per minute.
+			base.transform.rotation = Quaternion.Euler(new Vector3(0f, 0f, checked((float)(minutes * degreesPerMinute))));
+		}
+	}
+
+	public void Main()
+	{
+	}
+}

@@ -1,0 +1,40 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class RigidbodySpinner : MonoBehaviour
+{
+	public float xAxis;
+
+	public float yAxis;
+
+	public float zAxis;
+
+	public Vector3 eulerAngleVelocity;
+
+	public bool relativeToWorld;
+
+	public RigidbodySpinner()
+	{
+		xAxis = 0f;
+		yAxis = 0f;
+		zAxis = 0f;
+		eulerAngleVelocity = new Vector3(0f, 0f, 0f);
+		relativeToWorld = false;
+	}
+
+	public void Update()
+	{
+		// Only full left input counts; a partial axis value does nothing.
+		if (Input.GetAxisRaw("Horizontal") == -1f)
+		{
+			// Scaling by frame time makes eulerAngleVelocity a rate in degrees per second.
+			Quaternion quaternion = Quaternion.Euler(eulerAngleVelocity * Time.deltaTime);
+			base.rigidbody.MoveRotation(base.rigidbody.rotation * quaternion);
+		}
+	}
+
+	public void Main()
+	{
+	}
+}
