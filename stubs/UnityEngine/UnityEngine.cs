@@ -141,7 +141,7 @@ namespace UnityEngine
 		// Calls the method of that name, with the value when it takes one, on every component.
 		public void SendMessage(string methodName, object value = null)
 		{
-			foreach (Component component in components.ToArray())
+			foreach (Component component in components)
 			{
 				MethodInfo method = component.GetType().GetMethod(methodName);
 				if (method != null)
