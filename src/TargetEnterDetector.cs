@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class TargetEnterDetector : MonoBehaviour
@@ -9,17 +8,13 @@ public class TargetEnterDetector : MonoBehaviour
 
 	public void OnCollisionEnter(Collision other)
 	{
-		TargetEnterDetector self = this;
 		// A collision is reduced to its collider so both event kinds share one check.
-		Collider other2 = (Collider)RuntimeServices.Coerce(other.collider, typeof(Collider));
-		self.OnCollisionOrTriggerEnter(other2);
+		OnCollisionOrTriggerEnter(other.collider);
 	}
 
 	public void OnTriggerEnter(Collider other)
 	{
-		TargetEnterDetector self = this;
-		Collider other2 = other;
-		self.OnCollisionOrTriggerEnter(other2);
+		OnCollisionOrTriggerEnter(other);
 	}
 
 	public void OnCollisionOrTriggerEnter(Collider other)

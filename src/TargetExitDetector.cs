@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class TargetExitDetector : MonoBehaviour
@@ -9,17 +8,13 @@ public class TargetExitDetector : MonoBehaviour
 
 	public void OnCollisionExit(Collision other)
 	{
-		TargetExitDetector self = this;
 		// A collision is reduced to its collider so both event kinds share one check.
-		Collider other2 = (Collider)RuntimeServices.Coerce(other.collider, typeof(Collider));
-		self.OnCollisionOrTriggerExit(other2);
+		OnCollisionOrTriggerExit(other.collider);
 	}
 
 	public void OnTriggerExit(Collider other)
 	{
-		TargetExitDetector self = this;
-		Collider other2 = other;
-		self.OnCollisionOrTriggerExit(other2);
+		OnCollisionOrTriggerExit(other);
 	}
 
 	public void OnCollisionOrTriggerExit(Collider other)

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class TargetStayDetector : MonoBehaviour
@@ -9,17 +8,13 @@ public class TargetStayDetector : MonoBehaviour
 
 	public void OnCollisionStay(Collision other)
 	{
-		TargetStayDetector self = this;
 		// A collision is reduced to its collider so both event kinds share one check.
-		Collider other2 = (Collider)RuntimeServices.Coerce(other.collider, typeof(Collider));
-		self.OnCollisionOrTriggerStay(other2);
+		OnCollisionOrTriggerStay(other.collider);
 	}
 
 	public void OnTriggerStay(Collider other)
 	{
-		TargetStayDetector self = this;
-		Collider other2 = other;
-		self.OnCollisionOrTriggerStay(other2);
+		OnCollisionOrTriggerStay(other);
 	}
 
 	public void OnCollisionOrTriggerStay(Collider other)

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class WinTextOnEnter : MonoBehaviour
@@ -11,17 +10,13 @@ public class WinTextOnEnter : MonoBehaviour
 
 	public void OnCollisionEnter(Collision other)
 	{
-		WinTextOnEnter self = this;
 		// A collision is reduced to its collider so solid and trigger contacts act the same.
-		Collider other2 = (Collider)RuntimeServices.Coerce(other.collider, typeof(Collider));
-		self.OnCollisionOrTriggerEnter(other2);
+		OnCollisionOrTriggerEnter(other.collider);
 	}
 
 	public void OnTriggerEnter(Collider other)
 	{
-		WinTextOnEnter self = this;
-		Collider other2 = other;
-		self.OnCollisionOrTriggerEnter(other2);
+		OnCollisionOrTriggerEnter(other);
 	}
 
 	public void OnCollisionOrTriggerEnter(Collider other)
