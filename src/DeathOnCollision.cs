@@ -28,7 +28,7 @@ public class DeathOnCollision : MonoBehaviour
 		if (other.gameObject.transform == collisionWith)
 		{
 			textex.text = "THERE IS NO WIN CONDITION\nYOU DIED THOUGH";
-			UnityEngine.Object.Destroy((UnityEngine.Object)bob);
+			UnityEngine.Object.Destroy(bob);
 		}
 	}
 

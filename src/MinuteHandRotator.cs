@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class MinuteHandRotator : MonoBehaviour
@@ -21,16 +20,16 @@ public class MinuteHandRotator : MonoBehaviour
 	public void Update()
 	{
 		// Negated so the hand turns clockwise; Minute runs 0 to 59.
-		int minutes = checked(RuntimeServices.UnboxInt32(DateTime.Now.Minute) * -1);
+		int minutes = checked(DateTime.Now.Minute * -1);
 		int degreesPerMinute = 6;
 		if (relativeToWorld)
 		{
-			base.transform.Rotate(new Vector3(xAxis, yAxis, (float)minutes), Space.World);
+			base.transform.Rotate(new Vector3(xAxis, yAxis, minutes), Space.World);
 		}
 		else
 		{
 			// 20 minutes gives -120 degrees, six degrees per minute.
-			base.transform.rotation = Quaternion.Euler(new Vector3(0f, 0f, checked((float)(minutes * degreesPerMinute))));
+			base.transform.rotation = Quaternion.Euler(new Vector3(0f, 0f, checked(minutes * degreesPerMinute)));
 		}
 	}
 

@@ -9,6 +9,6 @@ public class ObjectDestroyer : MonoBehaviour
 	public void Main()
 	{
 		// Unity defers the destruction until the end of the current frame.
-		UnityEngine.Object.Destroy((UnityEngine.Object)@object);
+		UnityEngine.Object.Destroy(@object);
 	}
 }

@@ -15,6 +15,6 @@ public class PrefabSpawner : MonoBehaviour
 	{
 		// The prefab is coerced to a Unity object at call time; the copy is placed at the location
 		// plus the offset and takes the location's rotation.
-		UnityEngine.Object.Instantiate((UnityEngine.Object)(UnityEngine.Object)Boo.Lang.Runtime.RuntimeServices.Coerce((object)prefab, typeof(UnityEngine.Object)), location.position + locationOffset, location.rotation);
+		UnityEngine.Object.Instantiate((UnityEngine.Object)RuntimeServices.Coerce(prefab, typeof(UnityEngine.Object)), location.position + locationOffset, location.rotation);
 	}
 }

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class SecondHandRotator : MonoBehaviour
@@ -21,16 +20,16 @@ public class SecondHandRotator : MonoBehaviour
 	public void Update()
 	{
 		// Negated so the hand turns clockwise; Second runs 0 to 59.
-		int seconds = checked(RuntimeServices.UnboxInt32(DateTime.Now.Second) * -1);
+		int seconds = checked(DateTime.Now.Second * -1);
 		int degreesPerSecond = 6;
 		if (relativeToWorld)
 		{
-			base.transform.Rotate(new Vector3(xAxis, yAxis, (float)seconds), Space.World);
+			base.transform.Rotate(new Vector3(xAxis, yAxis, seconds), Space.World);
 		}
 		else
 		{
 			// 45 seconds gives -270 degrees, six degrees per second.
-			base.transform.rotation = Quaternion.Euler(new Vector3(0f, 0f, checked((float)(seconds * degreesPerSecond))));
+			base.transform.rotation = Quaternion.Euler(new Vector3(0f, 0f, checked(seconds * degreesPerSecond)));
 		}
 	}
 

@@ -15,11 +15,6 @@ namespace Boo.Lang.Runtime
 			return Convert.ChangeType(value, toType);
 		}
 
-		public static int UnboxInt32(object value)
-		{
-			return (int)value;
-		}
-
 		public static string op_Addition(string lhs, string rhs)
 		{
 			return lhs + rhs;
