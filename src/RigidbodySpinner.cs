@@ -19,7 +19,7 @@ public class RigidbodySpinner : MonoBehaviour
 		xAxis = 0f;
 		yAxis = 0f;
 		zAxis = 0f;
-		eulerAngleVelocity = new Vector3(0f, 0f, 0f);
+		eulerAngleVelocity = Vector3.zero;
 		relativeToWorld = false;
 	}
 

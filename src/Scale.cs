@@ -20,7 +20,7 @@ public class Scale : MonoBehaviour
 		{
 			// The scale is absolute: 50 percent always gives half of unit size, whatever the scale
 			// was before.
-			base.transform.localScale = scalePercentage / 100f * new Vector3(1f, 1f, 1f);
+			base.transform.localScale = scalePercentage / 100f * Vector3.one;
 		}
 		else
 		{

@@ -22,6 +22,10 @@ namespace UnityEngine
 			this.z = z;
 		}
 
+		public static Vector3 zero => new Vector3(0f, 0f, 0f);
+
+		public static Vector3 one => new Vector3(1f, 1f, 1f);
+
 		public static Vector3 up => new Vector3(0f, 1f, 0f);
 
 		public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
@@ -175,7 +179,7 @@ namespace UnityEngine
 
 		public Quaternion rotation = Quaternion.identity;
 
-		public Vector3 localScale = new Vector3(1f, 1f, 1f);
+		public Vector3 localScale = Vector3.one;
 
 		public Vector3 up => rotation * Vector3.up;
 
