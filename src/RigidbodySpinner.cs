@@ -29,8 +29,8 @@ public class RigidbodySpinner : MonoBehaviour
 		if (Input.GetAxisRaw("Horizontal") == -1f)
 		{
 			// Scaling by frame time makes eulerAngleVelocity a rate in degrees per second.
-			Quaternion quaternion = Quaternion.Euler(eulerAngleVelocity * Time.deltaTime);
-			base.rigidbody.MoveRotation(base.rigidbody.rotation * quaternion);
+			Quaternion deltaRotation = Quaternion.Euler(eulerAngleVelocity * Time.deltaTime);
+			base.rigidbody.MoveRotation(base.rigidbody.rotation * deltaRotation);
 		}
 	}
 
