@@ -231,7 +231,7 @@ namespace UnityEngine
 		{
 			velocity = velocity + force * (Time.deltaTime / mass);
 			transform.position = transform.position + velocity * Time.deltaTime;
-			force = new Vector3();
+			force = Vector3.zero;
 		}
 	}
 
